@@ -113,7 +113,7 @@ namespace tnamecard
             {
                 // When no row matches the id, this empty object is still used, so every tag in the
                 // card data is printed with an empty value.
-                tnamecard.index nc = new tnamecard.index();
+                index nc = new index();
                 var strConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["WEB_Connection"].ConnectionString;
 
                 using (var db = new SqlConnection(strConnectionString))

@@ -118,7 +118,7 @@ namespace tnamecard
             {
                 // When no row matches the id, this empty object is kept, so the card data has
                 // every tag with an empty value.
-                tnamecard.index nc = new tnamecard.index();
+                index nc = new index();
                 var strConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["WEB_Connection"].ConnectionString;
 
                 using (var db = new SqlConnection(strConnectionString))
@@ -154,7 +154,7 @@ namespace tnamecard
                 nc.Image = File.ReadAllBytes(Server.MapPath("~") + System.Configuration.ConfigurationManager.AppSettings["logo_img"]);
 
                 // The file name is UTF-8 URL-encoded, so "12 3" becomes "12+3.vcf".
-                string downloadurl = System.Web.HttpUtility.UrlEncode(Request.Params["emp"] + ".vcf", System.Text.Encoding.UTF8);
+                string downloadurl = System.Web.HttpUtility.UrlEncode(Request.Params["emp"] + ".vcf", Encoding.UTF8);
 
                 carddata.Value = nc.BuildvCard();
              }
