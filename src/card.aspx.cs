@@ -31,7 +31,7 @@ namespace tnamecard
         public string Company { get; set; }
 
         /// <summary>
-        /// Gets the position of a person. 
+        /// Gets the position of a person.
         /// </summary>
         /// <value>The position name of a person.</value>
         public string JobTitle { get; set; }
@@ -165,7 +165,7 @@ namespace tnamecard
                 string vCardUrl = System.Configuration.ConfigurationManager.AppSettings["qr_link"] + "?emp=" + Request.Params["emp"];
 
                 carddata.Value = nc.BuildvCard();
-             }
+            }
         }
 
         protected void Button1_Click(object sender, EventArgs e)

@@ -5,7 +5,7 @@ namespace tnamecard
     using System.IO;
     using System.Linq;
     using System.Text;
-    using System.Web.UI; 
+    using System.Web.UI;
     using System.Web.UI.WebControls;
 
     /// <summary>
@@ -32,7 +32,7 @@ namespace tnamecard
         public string Company { get; set; }
 
         /// <summary>
-        /// Gets the position of a person. 
+        /// Gets the position of a person.
         /// </summary>
         /// <value>The position name of a person.</value>
         public string JobTitle { get; set; }
@@ -157,7 +157,7 @@ namespace tnamecard
                 string downloadurl = System.Web.HttpUtility.UrlEncode(Request.Params["emp"] + ".vcf", Encoding.UTF8);
 
                 carddata.Value = nc.BuildvCard();
-             }
+            }
         }
 
         /// <summary>
